@@ -58,3 +58,10 @@ public struct Unit
         return Vector3.one * UnityEngine.Random.Range(0.5f, 1.0f);
     }
 }
+
+[Serializable]
+public class GameEntity
+{
+    public int index;
+    public GameObject prefab;
+}
