@@ -25,14 +25,14 @@ namespace UnityEngine
         // The stand-in's own generator; no map seed sets it.
         static readonly System.Random generator = new System.Random();
 
-        public static int Range(int minInclusive, int maxExclusive)
+        public static int Range(int min, int max)
         {
-            return generator.Next(minInclusive, maxExclusive);
+            return generator.Next(min, max);
         }
 
-        public static float Range(float minInclusive, float maxInclusive)
+        public static float Range(float min, float max)
         {
-            return minInclusive + (float)generator.NextDouble() * (maxInclusive - minInclusive);
+            return min + (float)generator.NextDouble() * (max - min);
         }
     }
 
